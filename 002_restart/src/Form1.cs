@@ -135,8 +135,7 @@ namespace restart
                         string u_sec = "";
 
                         get_hour = getTimeVal / 3600;
-                        getTimeVal = getTimeVal % 3600;
-                        get_min = getTimeVal / 60;
+                        get_min = getTimeVal % 3600 / 60;
                         get_sec = getTimeVal % 60;
 
                         if (get_hour < 10)
