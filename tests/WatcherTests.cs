@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace Restart.Tests
@@ -32,10 +33,10 @@ namespace Restart.Tests
             {
                 try
                 {
-                    Assert.True(System.Threading.SpinWait.SpinUntil(() => Ui.LogText.Contains("watched\t->\t" + program), 20000), Ui.LogText);
+                    Assert.True(SpinWait.SpinUntil(() => Ui.LogText.Contains("watched\t->\t" + program), 20000), Ui.LogText);
                     Assert.Contains("[ Error ] [ restart_reg.exe ] Cannot find this file -> " + missing, Ui.LogText);
                     // Mono's registry writes the watcher's deletion to disk a moment later.
-                    Assert.True(System.Threading.SpinWait.SpinUntil(() => Ui.Listed().SequenceEqual(new[] { "watched=" + program }), 20000));
+                    Assert.True(SpinWait.SpinUntil(() => Ui.Listed().SequenceEqual(new[] { "watched=" + program }), 20000));
                     Assert.NotEmpty(Process.GetProcessesByName("watched"));
                     Assert.False(watcher.HasExited);
                 }

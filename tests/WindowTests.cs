@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using restart;
@@ -145,7 +147,7 @@ namespace Restart.Tests
             {
                 form.Get<RadioButton>("radioButton1").PerformClick();
                 Assert.True(form.Get<RadioButton>("radioButton1").Checked);
-                Assert.True(SpinUntil(() => Ui.KillWatchers() > 0), "no restart_reg.exe started from LocalAppData");
+                Assert.True(SpinWait.SpinUntil(() => Ui.KillWatchers() > 0, 20000), "no restart_reg.exe started from LocalAppData");
 
                 form.Get<ComboBox>("comboBox1").SelectedIndex = 3;
                 Assert.Equal(new[] { "Please, Click \"OFF\" before change pending time" }, Ui.Answer(form.Get<Button>("button4").PerformClick));
@@ -177,17 +179,12 @@ namespace Restart.Tests
             using (Form1 form = Ui.Open())
             {
                 PictureBox logo = form.Get<PictureBox>("pictureBox1");
-                Assert.Equal(new[] { "Intro" }, Ui.Answer(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(logo, new object[] { EventArgs.Empty })));
+                Assert.Equal(new[] { "Intro" }, Ui.Answer(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(logo, new object[] { EventArgs.Empty })));
             }
             Assert.Equal("", Ui.LogText);
         }
 
-        static bool SpinUntil(Func<bool> condition)
-        {
-            return SpinWait.SpinUntil(condition, 20000);
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        static IEnumerable<Control> All(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
