@@ -19,7 +19,8 @@ namespace Restart.Tests
     /// </summary>
     static class Ui
     {
-        public static readonly string Folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "/restart";
+        static readonly string LocalAppData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+        public static readonly string Folder = LocalAppData + "/restart";
         public static string Log => Folder + "/log/" + DateTime.Today.ToString("yyyyMMdd") + ".log";
         /// <summary>The restart_reg.exe that the build makes.</summary>
         public static readonly string Watcher = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "restart_reg.exe");
@@ -115,7 +116,7 @@ namespace Restart.Tests
             {
                 string cmdline = "";
                 try { cmdline = File.ReadAllText("/proc/" + p.Id + "/cmdline"); } catch (IOException) { } catch (UnauthorizedAccessException) { }
-                if (p.Id != Process.GetCurrentProcess().Id && cmdline.Contains("restart_reg.exe") && cmdline.Contains(Folder.Replace("/restart", "")))
+                if (p.Id != Process.GetCurrentProcess().Id && cmdline.Contains("restart_reg.exe") && cmdline.Contains(LocalAppData))
                 {
                     p.Kill();
                     p.WaitForExit();
