@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -153,6 +154,42 @@ namespace Restart.Tests
                 Assert.Equal(new[] { "Please, Click \"OFF\" before change pending time" }, Ui.Answer(form.Get<Button>("button4").PerformClick));
                 Assert.Equal(new[] { "Please, Click \"OFF\" before add a new process" }, Ui.Answer(form.Get<Button>("button1").PerformClick));
                 Assert.Equal(new[] { "Please, Click \"OFF\" before remove a selected process" }, Ui.Answer(form.Get<Button>("button2").PerformClick));
+
+                // Under Mono no watcher is seen by name, as when none runs: OFF starts none.
+                form.Get<RadioButton>("radioButton2").PerformClick();
+                Assert.False(SpinWait.SpinUntil(() => Ui.KillWatchers() > 0, 2000), "OFF started a watcher");
+            }
+        }
+
+        [Fact]
+        public void Off_ends_a_running_watcher_that_has_no_Run_value()
+        {
+            // A native program named restart_reg is listed under that name, as the watcher is on
+            // Windows. Ui.KillWatchers removes the Run value.
+            Ui.KillWatchers();
+            Ui.Reset(5, "/bin/true");
+            string fake = Path.GetTempPath() + "restart-test/restart_reg";
+            Directory.CreateDirectory(Path.GetDirectoryName(fake));
+            File.Copy("/usr/bin/xlogo", fake, true);
+            Process.Start("chmod", "+x " + fake).WaitForExit();
+
+            using (Process watcher = Process.Start(fake))
+            {
+                try
+                {
+                    Assert.True(SpinWait.SpinUntil(() => Process.GetProcessesByName("restart_reg").Length > 0, 5000));
+                    using (Form1 form = Ui.Open())
+                    {
+                        Assert.True(form.Get<RadioButton>("radioButton1").Checked);
+                        form.Get<RadioButton>("radioButton2").PerformClick();
+                        Assert.True(watcher.WaitForExit(5000), "OFF left the watcher running");
+                    }
+                }
+                finally
+                {
+                    if (!watcher.HasExited)
+                        watcher.Kill();
+                }
             }
         }
 

@@ -98,7 +98,7 @@ namespace restart
                 if (regTime.ValueCount == 0)
                 {
                     regTime.SetValue("time", 5, RegistryValueKind.DWord);
-                    regTime = regTime.CreateSubKey("process", RegistryKeyPermissionCheck.Default);
+                    regTime.CreateSubKey("process", RegistryKeyPermissionCheck.Default).Close();
 
                     hour = 0;
                     min = 0;
@@ -215,6 +215,7 @@ namespace restart
 
                     rk.Close();
                 }
+                regTime.Close();
 
                 // Index 0 is the entry with no unit, so the arrow and save buttons refuse until
                 // the user picks hours, minutes or seconds.
@@ -548,7 +549,7 @@ namespace restart
 
         /// <summary>
         /// Runs whenever Checked changes, including when switching to OFF. In that case
-        /// radioButton1.Checked is false, so only the last branch can run.
+        /// radioButton1.Checked is false, so only the last branch can run, and it starts nothing.
         /// </summary>
         private void radioButton1_CheckedChanged(object sender, EventArgs e)
         {
@@ -575,6 +576,8 @@ namespace restart
                     // Checking OFF raises radioButton2_CheckedChanged, which stops a running
                     // watcher.
                     radioButton2.Checked = true;
+                    reg_Process.Close();
+                    rk.Close();
                 }
                 else if (radioButton1.Checked && chkProcessCnt == 0)
                 {
@@ -597,9 +600,9 @@ namespace restart
                         }
                     }
 
-                    // Starts a watcher only when none is running, so a second copy is never
-                    // launched.
-                    if (cnt == 0)
+                    // Starts a watcher only when switching on and none is running, so a second
+                    // copy is never launched.
+                    if (cnt == 0 && radioButton1.Checked)
                     {
                         Process.Start(getStartPath);
 
@@ -646,12 +649,6 @@ namespace restart
 
                 if (cnt > 0)
                 {
-                    // DeleteValue throws when the Run value is missing. The catch then skips the
-                    // Kill loop, so the value must be removed before the processes are killed.
-                    RegistryKey RegS = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
-                    RegS.DeleteValue("restart_reg");
-                    RegS.Close();
-
                     // Kills every process with this name, not only the one started here.
                     foreach (Process Killpro in Process.GetProcessesByName("restart_reg"))
                     {
@@ -659,6 +656,13 @@ namespace restart
                     }
 
                     cnt = 0 ;
+
+                    // Removed after the kill, so a Run value that cannot be removed without
+                    // administrator rights is logged without keeping the watcher running. A
+                    // missing value, as after a failed registration, is not an error.
+                    RegistryKey RegS = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+                    RegS.DeleteValue("restart_reg", false);
+                    RegS.Close();
                     
                 }
             }

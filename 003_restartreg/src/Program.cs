@@ -98,7 +98,9 @@ namespace restart_reg
                     // Names are read again after the deletions above, so removed entries are
                     // neither counted nor started.
                     name = localkey.GetValueNames();
-                    int re_time = Convert.ToInt32(Registry.CurrentUser.OpenSubKey(@"Software\restart").GetValue("time"));
+                    RegistryKey timekey = Registry.CurrentUser.OpenSubKey(@"Software\restart");
+                    int re_time = Convert.ToInt32(timekey.GetValue("time"));
+                    timekey.Close();
                     // Holds one counter per listed name. A counter still at 0 after the scan means
                     // no running process has that name.
                     int[] count = new int[name.Length];
@@ -122,7 +124,7 @@ namespace restart_reg
                         {
                             // The program is started first and logged afterward, so if the start
                             // throws, the catch block writes the error instead of a restart line.
-                            Process.Start(localkey.GetValue(name[i]).ToString());
+                            Process.Start(localkey.GetValue(name[i]).ToString())?.Dispose();
                             if (fileinfo.Exists)
                             {
                                 FileStream fs = new FileStream(file.ToString(), FileMode.Append, FileAccess.Write);
@@ -145,6 +147,7 @@ namespace restart_reg
                             }
                         }
                     } 
+                    localkey.Close();
                     // The log path is rebuilt from today's date on each pass, so clearing it here
                     // keeps the next Append from joining two paths and lets the log roll over to a
                     // new daily file.
