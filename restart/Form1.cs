@@ -393,50 +393,17 @@ namespace restart
             {
                 if (hms == getLangSet()[1])
                 {
-                    if (time < 10)
-                    {
-                        string time_01 = "0" + time;
-
-                        hour = time;
-                    }
-                    else
-                    {
-                        string time_01 = Convert.ToString(time);
-
-                        hour = time;
-                    }
+                    hour = time;
                 }
 
                 if (hms == getLangSet()[2])
                 {
-                    if (time < 10)
-                    {
-                        string time_01 = "0" + time;
-
-                        min = time;
-                    }
-                    else
-                    {
-                        string time_01 = Convert.ToString(time);
-
-                        min = time;
-                    }
+                    min = time;
                 }
 
                 if (hms == getLangSet()[3])
                 {
-                    if (time < 10)
-                    {
-                        string time_01 = "0" + time;
-
-                        sec = time;
-                    }
-                    else
-                    {
-                        string time_01 = Convert.ToString(time);
-
-                        sec = time;
-                    }
+                    sec = time;
                 }
 
                 string hour_01 = hour.ToString();
