@@ -57,7 +57,7 @@ namespace restart
         string reg_name = "";
         string reg_val = "";
         StringBuilder txtFile = new StringBuilder();
-        FileInfo logFile = new FileInfo(getLogPath + "\\" + Convert.ToDateTime(DateTime.Today).ToString("yyyyMMdd") + ".log");
+        FileInfo logFile = new FileInfo(getLogPath + "\\" + DateTime.Today.ToString("yyyyMMdd") + ".log");
         /// <summary>
         /// Must be the same path that restart_reg_check and Copy_restart_reg write to, because
         /// switching on starts and registers this file.
@@ -286,10 +286,10 @@ namespace restart
         private void log(string s, Exception er)
         {
             string logPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\restart\\log";
-            FileInfo logFile = new FileInfo(logPath + "\\" + Convert.ToDateTime(DateTime.Today).ToString("yyyyMMdd") + ".log");
+            FileInfo logFile = new FileInfo(logPath + "\\" + DateTime.Today.ToString("yyyyMMdd") + ".log");
             StringBuilder txtFile = new StringBuilder();
 
-            txtFile.Append(logPath + "\\" + Convert.ToDateTime(DateTime.Today).ToString("yyyyMMdd") + ".log");
+            txtFile.Append(logPath + "\\" + DateTime.Today.ToString("yyyyMMdd") + ".log");
 
             if (logFile.Exists == false)
             {

@@ -20,11 +20,11 @@ namespace restart_reg
             {
                 string dir = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\restart\log";
                 StringBuilder file = new StringBuilder();
-                FileInfo fileinfo = new FileInfo(dir + @"\" + Convert.ToDateTime(DateTime.Today).ToString("yyyyMMdd") + ".log");
+                FileInfo fileinfo = new FileInfo(dir + @"\" + DateTime.Today.ToString("yyyyMMdd") + ".log");
 
                 while (true)
                 {
-                    file.Append(dir + @"\" + Convert.ToDateTime(DateTime.Today).ToString("yyyyMMdd") + ".log");
+                    file.Append(dir + @"\" + DateTime.Today.ToString("yyyyMMdd") + ".log");
 
                     RegistryKey localkey;
                     localkey = Registry.CurrentUser;
@@ -67,7 +67,7 @@ namespace restart_reg
                     {
                         // The value data is used as a file path, so an entry pointing at a missing
                         // file is logged and removed.
-                        String proc = localkey.GetValue(name[i].ToString()).ToString();
+                        String proc = localkey.GetValue(name[i]).ToString();
                         FileInfo fi = new FileInfo(proc);
                         if (!fi.Exists)
                         {
@@ -92,7 +92,7 @@ namespace restart_reg
                             }
                             // Deleting is allowed inside this loop because it walks the name array
                             // read earlier, not the live key.
-                            localkey.DeleteValue(name[i].ToString());
+                            localkey.DeleteValue(name[i]);
                         }
                     }
                     // Names are read again after the deletions above, so removed entries are
@@ -158,10 +158,10 @@ namespace restart_reg
                 }
             } catch (Exception ex) {
                 string dir = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\restart\log";
-                FileInfo fileinfo = new FileInfo(dir + @"\" + Convert.ToDateTime(DateTime.Today).ToString("yyyyMMdd") + ".log");
+                FileInfo fileinfo = new FileInfo(dir + @"\" + DateTime.Today.ToString("yyyyMMdd") + ".log");
                 StringBuilder file = new StringBuilder();
 
-                file.Append(dir + @"\" + Convert.ToDateTime(DateTime.Today).ToString("yyyyMMdd") + ".log");
+                file.Append(dir + @"\" + DateTime.Today.ToString("yyyyMMdd") + ".log");
 
                 // The directory is created again here because the error may happen before any log
                 // was written today.
