@@ -221,9 +221,7 @@ namespace restart
                 // the user picks hours, minutes or seconds.
                 comboBox1.SelectedIndex = 0;
 
-                Process[] Processes = null;
-
-                Processes = Process.GetProcesses();
+                Process[] Processes = Process.GetProcesses();
 
                 for(int i=0; i <Processes.Length; i++)
                 { 
@@ -555,9 +553,7 @@ namespace restart
                 }
                 else
                 {
-                    Process[] Processes = null;
-
-                    Processes = Process.GetProcesses();
+                    Process[] Processes = Process.GetProcesses();
 
                     for (int i = 0; i < Processes.Length; i++)
                     {
@@ -602,9 +598,7 @@ namespace restart
             {
                 re();
 
-                Process[] Processes = null;
-
-                Processes = Process.GetProcesses();
+                Process[] Processes = Process.GetProcesses();
 
                 for (int i = 0; i < Processes.Length; i++)
                 {
@@ -674,8 +668,7 @@ namespace restart
                     }
                     else
                     {
-                        string[] getTime = null;
-                        getTime = textBox1.Text.Split(':');
+                        string[] getTime = textBox1.Text.Split(':');
 
                         int[] Times = new int[3];
 
@@ -779,8 +772,7 @@ namespace restart
                     }
                     else
                     { 
-                        string[] getTime = null;
-                        getTime = textBox1.Text.Split(':');
+                        string[] getTime = textBox1.Text.Split(':');
 
                         int[] Times = new int[3];
 
