@@ -527,14 +527,14 @@ namespace restart
 
                 RegistryKey rk = Registry.CurrentUser;
                 rk = rk.OpenSubKey(@"Software\restart");
-                int tempInt = Convert.ToInt32(rk.GetValue("time"));
+                int savedTime = Convert.ToInt32(rk.GetValue("time"));
 
                 getTimeVal = sec + (min * 60) + (hour * 3600);
                 int chkProcessCnt = reg_Process.ValueCount;
 
                 // Switching on is refused while the shown interval differs from the stored one.
                 // The user must save first.
-                if (radioButton1.Checked && tempInt != getTimeVal)
+                if (radioButton1.Checked && savedTime != getTimeVal)
                 {
                     MessageBox.Show(getLangSet()[14]);
                     TimeChangeFlag = 1;
@@ -668,13 +668,13 @@ namespace restart
                     }
                     else
                     {
-                        string[] getTime = textBox1.Text.Split(':');
+                        string[] timeParts = textBox1.Text.Split(':');
 
                         int[] Times = new int[3];
 
-                        for (int i = 0; i < getTime.Length; i++)
+                        for (int i = 0; i < timeParts.Length; i++)
                         {
-                            Times[i] = Convert.ToInt32(getTime[i]);
+                            Times[i] = Convert.ToInt32(timeParts[i]);
                         }
 
                         // A field already at 0 is left as is.
@@ -772,13 +772,13 @@ namespace restart
                     }
                     else
                     { 
-                        string[] getTime = textBox1.Text.Split(':');
+                        string[] timeParts = textBox1.Text.Split(':');
 
                         int[] Times = new int[3];
 
-                        for (int i = 0; i < getTime.Length; i++)
+                        for (int i = 0; i < timeParts.Length; i++)
                         {
-                            Times[i] = Convert.ToInt32(getTime[i]);
+                            Times[i] = Convert.ToInt32(timeParts[i]);
                         }
 
                         // Each field stops at 99, including minutes and seconds. "00:99:99" is
